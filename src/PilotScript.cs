@@ -16,11 +16,11 @@ public class PilotScript : MonoBehaviour {
 		if (direction == Direction.kBack) {
 			directionVec = transform.TransformDirection(Vector3.back);
 		} else if (direction == Direction.kRight) {
-			directionVec = transform.TransformDirection(Vector3.left);
-		} else if (direction == Direction.kLeft) {
 			directionVec = transform.TransformDirection(Vector3.right);
+		} else if (direction == Direction.kLeft) {
+			directionVec = transform.TransformDirection(Vector3.left);
 		}
-		transform.Translate(directionVec * Time.deltaTime * 2);
+		transform.Translate(directionVec * Time.deltaTime * 2, Space.World);
 	}
 	
 	/// <summary>

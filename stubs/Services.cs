@@ -1,5 +1,5 @@
-// Plain stand-ins for the RevMob ads, KTGameCenter (Game Center) and the App Store: each
-// prints what it is asked, and shows or sells nothing.
+// Plain stand-ins for the RevMob ads, KTGameCenter and the App Store: each
+// prints what it is asked and shows or sells nothing.
 using System;
 using System.Collections.Generic;
 

@@ -52,7 +52,7 @@ public class Component : Object {
 	}
 }
 
-// Nothing turns here, so local and world directions agree.
+// Nothing turns here.
 public class Transform : Component {
 	public Transform parent;
 	public Vector3 position;
@@ -63,10 +63,12 @@ public class Transform : Component {
 	public Vector3 TransformDirection(Vector3 direction) {
 		return direction;
 	}
-	public void Translate(Vector3 translation) {
+	public void Translate(Vector3 translation, Space relativeTo) {
 		position += translation;
 	}
 }
+
+public enum Space { World }
 
 public class Renderer : Component { }
 
@@ -123,7 +125,6 @@ public class MonoBehaviour : Component {
 			yield return new WaitForSeconds(repeatRate);
 		}
 	}
-	// One frame: the clock moves on, due routines run, then Update on every object.
 	public static void Step(float deltaTime) {
 		Time.time += deltaTime;
 		Time.deltaTime = deltaTime;

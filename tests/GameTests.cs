@@ -37,6 +37,9 @@ public class GameTests {
 		Assert.Equal("hitSource plays pilotClip\nhitSource plays pilotClip\n", Run("Pilot", "Pilot"));
 		Run("1");
 		Assert.Equal(z + 2, pilot.position.z, 3);
+		pilot.gameObject.GetComponent<PilotScript>().direction = PilotScript.Direction.kRight;
+		Run("1");
+		Assert.Equal(2, pilot.position.x, 3);
 	}
 	
 	[Fact]
