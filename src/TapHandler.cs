@@ -1,8 +1,6 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class TapHandler : MonoBehaviour {
-	static Dictionary<string, int> ar;
 	// Use this for initialization
 	void Start () {
 	
