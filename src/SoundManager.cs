@@ -126,8 +126,7 @@ public class SoundManager : MonoBehaviour {
 	// Sound which are player at every few seconds as the goat is moving down the track
 	void PlayRandomSound() {
 		// goatSounds must not be empty, or this throws on every repeat.
-		AudioClip clip = goatSounds[Random.Range(0, goatSounds.Length)];
-		effectsSource.clip = clip;
+		effectsSource.clip = goatSounds[Random.Range(0, goatSounds.Length)];
 		effectsSource.Play();
 	}
 	
